@@ -198,7 +198,7 @@ namespace KingArthur
             // 
             this.label1.Location = new System.Drawing.Point(8, 200);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(56, 10);
+            this.label1.Size = new System.Drawing.Size(56, 16);
             this.label1.TabIndex = 33;
             this.label1.Text = "Lancelot";
             this.label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -207,7 +207,7 @@ namespace KingArthur
             // 
             this.label2.Location = new System.Drawing.Point(8, 112);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(56, 10);
+            this.label2.Size = new System.Drawing.Size(56, 16);
             this.label2.TabIndex = 34;
             this.label2.Text = "Gallahad";
             this.label2.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -216,7 +216,7 @@ namespace KingArthur
             // 
             this.label3.Location = new System.Drawing.Point(8, 24);
             this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(56, 10);
+            this.label3.Size = new System.Drawing.Size(56, 16);
             this.label3.TabIndex = 35;
             this.label3.Text = "Mordred";
             this.label3.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -247,7 +247,7 @@ namespace KingArthur
             this.LothairPts.Font = new System.Drawing.Font("Arial Black", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.LothairPts.Location = new System.Drawing.Point(88, 320);
             this.LothairPts.Name = "LothairPts";
-            this.LothairPts.Size = new System.Drawing.Size(64, 16);
+            this.LothairPts.Size = new System.Drawing.Size(64, 24);
             this.LothairPts.TabIndex = 42;
             this.LothairPts.Text = "99 Pts";
             this.LothairPts.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
@@ -256,7 +256,7 @@ namespace KingArthur
             // 
             this.label8.Location = new System.Drawing.Point(8, 288);
             this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(56, 10);
+            this.label8.Size = new System.Drawing.Size(56, 16);
             this.label8.TabIndex = 41;
             this.label8.Text = "Lothair";
             this.label8.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -266,7 +266,7 @@ namespace KingArthur
             this.MordredPts.Font = new System.Drawing.Font("Arial Black", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.MordredPts.Location = new System.Drawing.Point(88, 56);
             this.MordredPts.Name = "MordredPts";
-            this.MordredPts.Size = new System.Drawing.Size(64, 16);
+            this.MordredPts.Size = new System.Drawing.Size(64, 24);
             this.MordredPts.TabIndex = 40;
             this.MordredPts.Text = "0 Pts";
             this.MordredPts.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
@@ -276,7 +276,7 @@ namespace KingArthur
             this.GallahadPts.Font = new System.Drawing.Font("Arial Black", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.GallahadPts.Location = new System.Drawing.Point(88, 144);
             this.GallahadPts.Name = "GallahadPts";
-            this.GallahadPts.Size = new System.Drawing.Size(64, 16);
+            this.GallahadPts.Size = new System.Drawing.Size(64, 24);
             this.GallahadPts.TabIndex = 39;
             this.GallahadPts.Text = "0 Pts";
             this.GallahadPts.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
@@ -286,7 +286,7 @@ namespace KingArthur
             this.LancelotPts.Font = new System.Drawing.Font("Arial Black", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.LancelotPts.Location = new System.Drawing.Point(88, 232);
             this.LancelotPts.Name = "LancelotPts";
-            this.LancelotPts.Size = new System.Drawing.Size(64, 16);
+            this.LancelotPts.Size = new System.Drawing.Size(64, 24);
             this.LancelotPts.TabIndex = 38;
             this.LancelotPts.Text = "0 Pts";
             this.LancelotPts.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
@@ -713,7 +713,7 @@ namespace KingArthur
             this.PlayerPts.Font = new System.Drawing.Font("Arial Black", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
             this.PlayerPts.Location = new System.Drawing.Point(8, 96);
             this.PlayerPts.Name = "PlayerPts";
-            this.PlayerPts.Size = new System.Drawing.Size(64, 16);
+            this.PlayerPts.Size = new System.Drawing.Size(64, 24);
             this.PlayerPts.TabIndex = 92;
             this.PlayerPts.Text = "99 Pts";
             this.PlayerPts.TextAlign = System.Drawing.ContentAlignment.TopCenter;
