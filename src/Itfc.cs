@@ -275,13 +275,12 @@ namespace KingArthur
         internal static string Winner()
         {
             Player best = players[0];
+            string name = UserName();
 
             foreach (Player player in players)
                 if (player.Points > best.Points)
                     best = player;
-            if (best != players[0])
-                return best.Name;
-            return UserName() != "" ? UserName() : best.Name;
+            return best != players[0] || name == "" ? best.Name : name;
         }
 
         private static string UserName()
