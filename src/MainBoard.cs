@@ -92,12 +92,12 @@ namespace KingArthur
             //
             InitializeComponent();
             byte[] name = new byte[50];
-            int cCount = Itfc.GetSetting(name);
+            Itfc.GetSetting(name);
             int ic = 0;
 
             // The scan stops at the first zero byte or after 50 bytes. For example, bytes
             // 'A','r','t',0 give ic = 3 and the name "Art".
-            for (ic = 0; ic < 50 && name[ic] != 0; ic++);
+            for (ic = 0; ic < name.Length && name[ic] != 0; ic++);
 
             // The name is decoded as ASCII and shown as the caption of the player's group box.
             PlayerZone.Text = System.Text.Encoding.ASCII.GetString(name, 0, ic);
