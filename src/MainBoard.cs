@@ -77,7 +77,7 @@ namespace KingArthur
         private System.Windows.Forms.GroupBox PlayerZone;
         private System.Windows.Forms.PictureBox FisherKing;
         private System.Xml.XmlDataDocument xml;
-        private System.Xml.XmlElement zi;
+        private System.Xml.XmlElement root;
         private string winner;
 
         /// <summary>
@@ -1018,12 +1018,12 @@ namespace KingArthur
                         qpict.Hide();
                     else
                     {
-                        string s1 = System.String.Format("Data/Images/{0}.png", qID);
+                        string fname = System.String.Format("Data/Images/{0}.png", qID);
 
                         qpict.Show();
                         // The new bitmap is loaded before the old image is disposed, so a load
                         // that throws leaves the previous picture in place.
-                        Bitmap bm = new Bitmap(s1);
+                        Bitmap bm = new Bitmap(fname);
 
                         // Disposing the replaced image frees its handle and the lock on its file,
                         // since every refresh loads fresh bitmaps.
@@ -1084,8 +1084,8 @@ namespace KingArthur
             }
         }
         #endregion
-        #region SynPoints
-        private void SynPoints(XmlNode actor)
+        #region SyncPoints
+        private void SyncPoints(XmlNode actor)
         {
             if (actor != null)
             {
@@ -1152,7 +1152,7 @@ namespace KingArthur
             }
         }
         #endregion
-        #region SynFellow
+        #region SyncFellow
         private void SyncFellowPlayer(XmlNode fellows)
         {
             if (fellows != null)
@@ -1185,22 +1185,22 @@ namespace KingArthur
         }
         #endregion
         #region EnableDeck
-        private void EnableDeck(XmlNode zi, string name)
+        private void EnableDeck(XmlNode root, string name)
         {
             PictureBox pbox = (PictureBox)GetControl(name, this);
             // A deck element missing from the turn file marks the end of the game. The winner is
             // read here, so it is only picked up if every earlier sync step succeeded.
-            if (zi[name] == null)
+            if (root[name] == null)
             {
                 // Must find the winner of the game
-                if (zi["Winner"] != null)
-                    winner = zi["Winner"].InnerText;
+                if (root["Winner"] != null)
+                    winner = root["Winner"].InnerText;
 
                 pbox.Hide();
             }
             else
             {
-                int value = Int32.Parse(zi[name].InnerText);
+                int value = Int32.Parse(root[name].InnerText);
                 if (value != 0)
                     pbox.Cursor = Cursors.Hand;
                 else
@@ -1210,7 +1210,7 @@ namespace KingArthur
         }
         private void DisplayDialog()
         {
-            zi = null;
+            root = null;
             // Any failure here, such as a missing file, a missing element, a non-numeric value or
             // a missing image, is only logged. The steps after it are skipped and their controls
             // keep their previous state, but the winner check below still runs.
@@ -1222,20 +1222,20 @@ namespace KingArthur
                 // Load the XML fragment into the DOM.
                 xml.Load("Data/Temp/turn.xml");
 
-                zi = xml["KingArthur"];
+                root = xml["KingArthur"];
 
-                SyncQuest(zi["Quest"]);
+                SyncQuest(root["Quest"]);
 
-                SyncFellows(zi["curFellows"]["row"]);
+                SyncFellows(root["curFellows"]["row"]);
 
-                SynPoints(zi["Player"]);
+                SyncPoints(root["Player"]);
 
-                SyncKnightPlayer(zi["Actor"]["Knight"]);
+                SyncKnightPlayer(root["Actor"]["Knight"]);
 
-                SyncFellowPlayer(zi["Actor"]["Fellow"]);
+                SyncFellowPlayer(root["Actor"]["Fellow"]);
 
-                EnableDeck(zi, "DeckFellows");
-                EnableDeck(zi, "DeckKnights");
+                EnableDeck(root, "DeckFellows");
+                EnableDeck(root, "DeckKnights");
             }
             catch (Exception e)
             {
@@ -1245,10 +1245,10 @@ namespace KingArthur
             // known, the end dialog is shown and the board closes.
             if (winner != "")
             {
-                EndGameDlg ewDlg = new EndGameDlg();
-                ewDlg.WinnerName.Text = winner;
-                ewDlg.ShowDialog(this);
-                ewDlg.Dispose();
+                EndGameDlg endDlg = new EndGameDlg();
+                endDlg.WinnerName.Text = winner;
+                endDlg.ShowDialog(this);
+                endDlg.Dispose();
                 this.Close();
             }
         }
