@@ -1266,7 +1266,6 @@ namespace KingArthur
         private void OnClickCard(object sender, System.EventArgs e)
         {
             Control ctrl = (Control)sender;
-            string name = ctrl.Name;
 
             // The cursor doubles as the "selectable" flag. The sync methods set Cursors.Hand or
             // Cursors.No from the turn file, so a card set to No ignores clicks. The decks start
@@ -1275,7 +1274,7 @@ namespace KingArthur
             {
                 // The clicked control's Name is the move handed to the engine. Renaming a control
                 // changes the move it sends and breaks the lookup by ID from the turn file.
-                Itfc.ProcessTurn(name);
+                Itfc.ProcessTurn(ctrl.Name);
                 DisplayDialog();
             }
         }
