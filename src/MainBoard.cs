@@ -1099,8 +1099,8 @@ namespace KingArthur
                     Control ctrl = GetControl(loc, GetControl(
                         "GrpOpponents", this));
 
-                    // A negative score hides the label.
-                    if (Int32.Parse(points) < 0)
+                    // A negative score hides an opponent's label.
+                    if (ctrl != null && Int32.Parse(points) < 0)
                         ctrl.Hide();
                     else if (ctrl != null)
                     {
@@ -1212,8 +1212,8 @@ namespace KingArthur
         {
             root = null;
             // Any failure here, such as a missing file, a missing element, a non-numeric value or
-            // a missing image, is only logged. The steps after it are skipped and their controls
-            // keep their previous state, but the winner check below still runs.
+            // a missing image, is logged and shown to the user. The steps after it are skipped and
+            // their controls keep their previous state, but the winner check below still runs.
             try
             {
                 // A new document is built on each call and the whole turn file is reread.
@@ -1240,6 +1240,7 @@ namespace KingArthur
             catch (Exception e)
             {
                 Console.WriteLine("{0} Exception caught.", e);
+                MessageBox.Show(this, e.Message, this.Text);
             }
             // The winner must be "" before the first call. OnLoadForm sets it. Once a winner is
             // known, the end dialog is shown and the board closes.

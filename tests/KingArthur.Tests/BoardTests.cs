@@ -73,6 +73,50 @@ namespace KingArthur.Tests
         }
 
         [Fact]
+        public void StartWithANegativeUserScoreStillDealsTheHand()
+        {
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            Itfc.NewGame(5);
+            XmlElement turn = Turn();
+            turn.SelectSingleNode("Player[ID='Player']/Points").InnerText = "-1";
+            turn.OwnerDocument.Save("Data/Temp/turn.xml");
+            MainBoard board = new MainBoard();
+
+            board.Show();
+            Assert.Equal(4, Shown(board, "Knight", 11));
+            board.Close();
+        }
+
+        [Fact]
+        public void StartTellsTheUserWhenTheBoardCannotBeDrawn()
+        {
+            string shown = null;
+            EventHandler answer = (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is MainBoard));
+                if (box != null && box.Visible)
+                {
+                    shown = box.Text;
+                    box.Close();
+                }
+            };
+
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            File.Move("Data/Images/Graal.png", "Graal.png");
+            Application.Idle += answer;
+            try
+            {
+                Open().Close();
+            }
+            finally
+            {
+                Application.Idle -= answer;
+                File.Move("Graal.png", "Data/Images/Graal.png");
+            }
+            Assert.Equal("King Arthur", shown);
+        }
+
+        [Fact]
         public void ReplenishTurnsAdversariesUpUntilAColumnHoldsFour()
         {
             MainBoard board = Open();
